@@ -18,6 +18,11 @@ namespace SDERunner
 			{
 				SDEsubKey = root.OpenSubKey("SOFTWARE\\Microsoft\\VisualStudio\\11.0");
 			}
+			if (SDEsubKey == null)
+			{
+				Console.Error.WriteLine("Visual Studio 11.0 is not installed.");
+				Environment.Exit(1);
+			}
 
 			String SDEentryValue = (String)SDEsubKey.GetValue("InstallDir");
 
